@@ -213,9 +213,9 @@ public class PauseAndStolknovenie : MonoBehaviour {
 		}
 		
 		
-		// Adds the truncated PlusMony to the saved money and writes it once. skin blocks repeats
-		// until play resumes.
-		if( paus == 1 && skin == false){	money = money + (int)PlusMony;	skin = true;	PlayerPrefs.SetInt("money",money);	}
+		// Saves the money at the race's start plus the truncated PlusMony, which holds the whole
+		// race's earnings, so a later pause pays nothing twice. skin blocks repeats until play resumes.
+		if( paus == 1 && skin == false){	skin = true;	PlayerPrefs.SetInt("money",money + (int)PlusMony);	}
  
 		if(paus == 0){
 		GUI.Label(new Rect(Screen.width*0.39f, Screen.height*0.035f,Screen.height*0.3f,Screen.height*0.1f)," $ " +(int)PlusMony, schet);}
