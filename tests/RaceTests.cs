@@ -73,16 +73,16 @@ public class RaceTests : HostTest {
 
 	[Fact]
 	public void ACrashWithTrafficEndsTheRaceWithEarningsAndDistance() {
-		string screen = Last("pref language 2", "scene 2", "speed 25", "frames 500", "hit tree", "frames 1");
+		string screen = Last("pref language 2", "scene 2", "speed 30", "frames 600", "hit tree", "frames 1");
 		Assert.DoesNotContain("GAME OVER", screen);
 
 		screen = Last("hit trafficR", "frames 40");
 		Assert.Contains("\"GAME OVER\"", screen);
-		Assert.Contains("\"earned: 3$\"", screen);
-		Assert.Contains("\"passed: 0.2 km\"", screen);
+		Assert.Contains("\"earned: 5$\"", screen);
+		Assert.Contains("\"passed: 0.3 km\"", screen);
 		Assert.Contains("time scale 1", screen);
 		Assert.Contains("time scale 0, volume 0", Last("frames 5"));
-		Assert.Equal(3, PlayerPrefs.GetInt("money"));
+		Assert.Equal(5, PlayerPrefs.GetInt("money"));
 		Assert.Contains("scene 2 loaded", Last(Again));
 		Assert.DoesNotContain("GAME OVER", Last("frames 1"));
 	}
