@@ -709,7 +709,7 @@ private string Price;
 			}
 			
 			GUIStyle A3110 = new GUIStyle(GUI.skin.label);
-			A3110.normal.background = CarMarka10;
+			A3110.normal.background = CarMarka11;
 			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",A3110);
 			carname = "3102    ";
 		}
