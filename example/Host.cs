@@ -24,9 +24,13 @@ public static class Host {
 		}
 	}
 
-	// Scene n takes the place of the one now loaded: 0 the main menu (not part of this project),
-	// 1 the garage, 2 and 4 the summer and winter tracks, 3 the bonus track.
+	// Scene n takes the place of the one now loaded, whose scripts get OnDestroy: 0 the main menu
+	// (not part of this project), 1 the garage, 2 and 4 the summer and winter tracks, 3 the bonus
+	// track.
 	public static void Load(int n) {
+		foreach (GameObject gameObject in GameObject.scene.ToArray()) {
+			gameObject.SendMessage("OnDestroy");
+		}
 		GameObject.scene.Clear();
 		started.Clear();
 		GUI.drawn.Clear();

@@ -1634,6 +1634,13 @@ private void RequestInterstitial()
 		}
 	}
 	
+	// The interstitial made in Start is released when the garage scene is unloaded.
+	void OnDestroy () {
+		if (reclama == 1) {
+			interstitial.Destroy();
+		}
+	}
+	
 
 
 

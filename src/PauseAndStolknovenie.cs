@@ -651,5 +651,9 @@ public class PauseAndStolknovenie : MonoBehaviour {
 		if(interstitial.IsLoaded()) 
 		{interstitial.Show();}		
 	}
+	void OnDestroy()          // the interstitial made in Start is released with the scene
+	{
+		if(reclama == 1){ interstitial.Destroy(); }
+	}
 
 }

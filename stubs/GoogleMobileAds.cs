@@ -1,7 +1,7 @@
 // Stand-in for the Google Mobile Ads plugin, which can't run here. No network and no real ad:
 // only the members that the game scripts call. It writes one line to standard output when an
-// interstitial is shown and whenever a banner is shown, hidden or destroyed, so that a run shows
-// what the game asked for.
+// interstitial is shown or destroyed and whenever a banner is shown, hidden or destroyed, so that
+// a run shows what the game asked for.
 using System;
 
 namespace GoogleMobileAds.Api {
@@ -75,6 +75,11 @@ namespace GoogleMobileAds.Api {
 
 		public void Show() {
 			Console.WriteLine("ad: interstitial shown");
+		}
+
+		public void Destroy() {
+			loaded = false;
+			Console.WriteLine("ad: interstitial destroyed");
 		}
 	}
 }
