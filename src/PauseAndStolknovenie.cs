@@ -142,7 +142,7 @@ public class PauseAndStolknovenie : MonoBehaviour {
 	
 	/// <summary>
 	/// OnGUI runs once per GUI event, several times a frame. Anything accumulated here, such as
-	/// earnings or the crash countdown, grows per call and not per frame.
+	/// earnings, grows per call and not per frame; the crash countdown runs on repaints alone.
 	/// </summary>
 	void OnGUI(){
 
@@ -461,9 +461,9 @@ public class PauseAndStolknovenie : MonoBehaviour {
 				bannerView.Destroy();  }
 			Application.LoadLevel(Application.loadedLevel);}	
 			
-			// Counts down by fixedDeltaTime once per GUI call. Time is frozen only once the value
-			// is strictly below zero.
-			if (TimerStolk> 0)	{TimerStolk -= Time.fixedDeltaTime;}
+			// Counts down by the frame's time on the repaint call alone, once a frame. Time is
+			// frozen only once the value is strictly below zero.
+			if (TimerStolk> 0 && Event.current.type == EventType.Repaint)	{TimerStolk -= Time.deltaTime;}
 			
 			if (TimerStolk <0){Time.timeScale = 0f;AudioListener.volume = 0f;}}			
 			

@@ -302,6 +302,15 @@ namespace UnityEngine {
 		public GUIStyle button = new GUIStyle();
 	}
 
+	public enum EventType { Repaint }
+
+	// The host runs one OnGUI pass a frame, and that pass is the frame's repaint.
+	public class Event {
+
+		public static readonly Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	// Draws nothing: each control is recorded in drawn, and a pending click is taken by the first
 	// Button, Toolbar or HorizontalSlider whose rect holds it.
 	public static class GUI {
