@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Skidmarks : MonoBehaviour {
 
-	public int maxMarks=1024; // Maximum number of skidmarks. Old marks will be overwritten when this limit is reached (used in contstrucing a ring buffer)
+	public int maxMarks=1024; // Maximum number of skidmarks. Old marks will be overwritten when this limit is reached (used in constructing a ring buffer)
 	public float markWidth=0.275f;
 	public float groundOffset=0.02f;
 	public float minDistance=0.1f;
@@ -28,10 +28,9 @@ public class Skidmarks : MonoBehaviour {
 	
 
 	int			segmentCount=0;
-	int			indexShift = 0;
 	int			numMarks=0;		// Actual number of skidmarks so far
 	bool		updated=false;	// Flag that mesh needs updating
-	Vector3 posPub = Vector3.zero;
+	Vector3 newestPos = Vector3.zero;
 	MarkSection[] skidmarks;				// An array of all the mark sections used in the ring buffer
 
 	// Use this for initialization
@@ -71,7 +70,7 @@ public class Skidmarks : MonoBehaviour {
 		// lands in slot 6.
 		MarkSection curPoint=skidmarks[numMarks%maxMarks]; // We have a ring buffer here, so overwrite any old skidmarks
 		curPoint.pos=pos+normal*groundOffset;
-		posPub = curPoint.pos;
+		newestPos = curPoint.pos;
 		curPoint.normal=normal;
 		curPoint.intensity=intensity;
 		curPoint.lastIndex=lastIndex;
@@ -96,7 +95,7 @@ public class Skidmarks : MonoBehaviour {
 				lastPoint.tangent=curPoint.tangent;
 				lastPoint.posl=curPoint.pos+left*markWidth*.5f;
 				lastPoint.posr=curPoint.pos-left*markWidth*.5f;
-				posPub = curPoint.pos;
+				newestPos = curPoint.pos;
 			}	
 		}
 		
@@ -107,7 +106,7 @@ public class Skidmarks : MonoBehaviour {
 	}
 
 
-	// Rebuild the mesh from the skidmarksrmation each frame if necessary
+	// Rebuild the mesh from the mark sections each frame if necessary
 	void LateUpdate () 
 	{
 
@@ -115,7 +114,7 @@ public class Skidmarks : MonoBehaviour {
 		
 
 		if (PlayCar != null) 
-		{distanse = Vector3.Distance(PlayCar.transform.position, posPub);
+		{distanse = Vector3.Distance(PlayCar.transform.position, newestPos);
 		}
 
 		// Once the car is more than 80 units from the newest mark, everything is dropped and the
