@@ -153,24 +153,20 @@ public class PauseAndStolknovenie : MonoBehaviour {
 
 
 		
-		// This is int/int division, so the fraction is dropped (1080/15 = 72). The float divisors
-		// below keep it until the cast (1080/13.2 = 81.8, shown as 81).
-		float dd = Screen.height/15; //шрифт сценрия
-		stile0.fontSize = (int)dd; 
+		// Screen.height is an int, so a whole divisor drops the fraction (1080/15 = 72). The float
+		// divisors keep it until the cast (1080/13.2 = 81.8, shown as 81).
+		stile0.fontSize = Screen.height/15; //шрифт сценрия
 
-		float da = Screen.height/20; //шрифт сценарий пройдено Km
-		km.fontSize = (int)da; 
+		km.fontSize = Screen.height/20; //шрифт сценарий пройдено Km
 
-		float dat = Screen.height/13.2f; //для спидометра
-		Speedometr.fontSize = (int)dat;
+		float speedFont = Screen.height/13.2f; //для спидометра
+		Speedometr.fontSize = (int)speedFont;
 
 
-		float dab = Screen.height/14.3f; //для надписей меню
-		Menu2.fontSize = (int)dab;
+		Menu2.fontSize = (int)(Screen.height/14.3f); //для надписей меню
 		
 		
-		float erty = Screen.height/19; // таймер game2
-		TimerStyle.fontSize = (int)erty;
+		TimerStyle.fontSize = Screen.height/19; // таймер game2
 
 		GUIStyle toggleBack  = new GUIStyle(KnopHastr.button); toggleBack.fontSize = 22;
 		GUIStyle toggleText = new GUIStyle(GUI.skin.label); toggleText.normal.textColor = Color.white; toggleText.alignment = TextAnchor.MiddleCenter; toggleText.fontSize = 18;
@@ -194,7 +190,7 @@ public class PauseAndStolknovenie : MonoBehaviour {
 
 
 
-		schet.fontSize = (int)dat;
+		schet.fontSize = (int)speedFont;
 		// skin is cleared while driving, so the payout below runs once per pause.
 		if(paus == 0){	skin =false;
 		
