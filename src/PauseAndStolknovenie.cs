@@ -131,7 +131,7 @@ public class PauseAndStolknovenie : MonoBehaviour {
 	public GUIStyle schet;
 	public float PlusMony;
 	public int money;
-	bool skin; // досчет производить только один раз
+	bool paidOut; // досчет производить только один раз
 	
 	int zaproezd;
 	public GUIStyle TimerStyle;
@@ -191,8 +191,8 @@ public class PauseAndStolknovenie : MonoBehaviour {
 
 
 		schet.fontSize = (int)speedFont;
-		// skin is cleared while driving, so the payout below runs once per pause.
-		if(paus == 0){	skin =false;
+		// paidOut is cleared while driving, so the payout below runs once per pause.
+		if(paus == 0){	paidOut =false;
 		
 			
 		
@@ -210,8 +210,8 @@ public class PauseAndStolknovenie : MonoBehaviour {
 		
 		
 		// Saves the money at the race's start plus the truncated PlusMony, which holds the whole
-		// race's earnings, so a later pause pays nothing twice. skin blocks repeats until play resumes.
-		if( paus == 1 && skin == false){	skin = true;	PlayerPrefs.SetInt("money",money + (int)PlusMony);	}
+		// race's earnings, so a later pause pays nothing twice. paidOut blocks repeats until play resumes.
+		if( paus == 1 && paidOut == false){	paidOut = true;	PlayerPrefs.SetInt("money",money + (int)PlusMony);	}
  
 		if(paus == 0){
 		GUI.Label(new Rect(Screen.width*0.39f, Screen.height*0.035f,Screen.height*0.3f,Screen.height*0.1f)," $ " +(int)PlusMony, schet);}
@@ -316,9 +316,9 @@ public class PauseAndStolknovenie : MonoBehaviour {
 			
 		// Interstitial first, banner destroyed, then the scene load. This same order is used by
 		// every exit button.
-		if(GUI.Button(new Rect(Screen.width/2-180,Screen.height/2-139,360,70),Conture, Menu)) {pauseEnabled = false;}
+		if(GUI.Button(new Rect(Screen.width/2-180,Screen.height/2-139,360,70),Continue, Menu)) {pauseEnabled = false;}
 		
-		if(GUI.Button(new Rect(Screen.width/ 2-180, Screen.height/2-68, 360,70), Garagge,Menu)) 
+		if(GUI.Button(new Rect(Screen.width/ 2-180, Screen.height/2-68, 360,70), Garage,Menu)) 
 		{	
 			
 			if(reclama == 1) 
@@ -330,7 +330,7 @@ public class PauseAndStolknovenie : MonoBehaviour {
 		if(GUI.Button(new Rect(Screen.width/2-180,Screen.height/2+3,360,70),Setting, Menu))
 			{nastroON=true;}
 		
-		if(GUI.Button(new Rect(Screen.width/2-180,Screen.height/2+73,360,70),Mennu,Menu))
+		if(GUI.Button(new Rect(Screen.width/2-180,Screen.height/2+73,360,70),MainMenu,Menu))
 		{
 		
 			if(reclama == 1) 
@@ -473,10 +473,10 @@ public class PauseAndStolknovenie : MonoBehaviour {
 
 			// Above a minute, the display shows "1 min" plus the rest: 95.4 gives "1 min 35 sec".
 			if(MEGAtimer > 60 && paus == 0) // вывод времени 
-			{ GUI.Label(new Rect(Screen.width*0.814f, Screen.height*0.13f ,Screen.height*0.3f, Screen.height*0.1f),Remaining1min+(int)(MEGAtimer-60)+Secong, TimerStyle);}
+			{ GUI.Label(new Rect(Screen.width*0.814f, Screen.height*0.13f ,Screen.height*0.3f, Screen.height*0.1f),Remaining1min+(int)(MEGAtimer-60)+Second, TimerStyle);}
 			
 			if(MEGAtimer <= 60  && MEGAtimer > 0 && paus == 0)
-			{ GUI.Label(new Rect(Screen.width*0.814f, Screen.height*0.13f ,Screen.height*0.3f, Screen.height*0.1f), Remaining+(int)MEGAtimer+Secong, TimerStyle);}
+			{ GUI.Label(new Rect(Screen.width*0.814f, Screen.height*0.13f ,Screen.height*0.3f, Screen.height*0.1f), Remaining+(int)MEGAtimer+Second, TimerStyle);}
 			
 			
 			
@@ -516,10 +516,10 @@ public class PauseAndStolknovenie : MonoBehaviour {
 		// Only 1 and 2 assign texts and option arrays.
 		if(Lang == 1){												// русский
 			Paused = "ПАУЗА";
-			Conture = "продолжить";
-			Garagge = "гараж";
+			Continue = "продолжить";
+			Garage = "гараж";
 			Setting = "настройки";
-			Mennu = "меню";
+			MainMenu = "меню";
 			GameOver = "ИГРА ОКОНЧЕНА";
 			Zarb = "заработано: ";
 			Passed = "пройдено: ";
@@ -528,7 +528,7 @@ public class PauseAndStolknovenie : MonoBehaviour {
 			Again = "cначала";
 			Remaining1min = "осталось: 1 мин ";
 			Remaining = "осталось: ";
-			Secong = " сек";
+			Second = " сек";
 			Control = "управление";
 			Sensitivity = "чувствительность";
 			Gearbox = "коробка передач";
@@ -546,10 +546,10 @@ public class PauseAndStolknovenie : MonoBehaviour {
 
 		if(Lang == 2){												// english
 			Paused = "PAUSE";
-			Conture = "continue";
-			Garagge = "garage";
+			Continue = "continue";
+			Garage = "garage";
 			Setting = "setting";
-			Mennu = "menu";
+			MainMenu = "menu";
 			GameOver = "GAME OVER";
 			Zarb = "earned: ";
 			Passed = "passed: ";
@@ -558,7 +558,7 @@ public class PauseAndStolknovenie : MonoBehaviour {
 			Again = "again";
 			Remaining1min = "remaining: 1 min ";
 			Remaining = "remaining: ";
-			Secong = " sec";
+			Second = " sec";
 			Control = "control";
 			Sensitivity = "sensitivity";
 			Gearbox = "gear box";
@@ -610,10 +610,10 @@ public class PauseAndStolknovenie : MonoBehaviour {
 	private string Language;
 	private string LangL;
 	private string Paused;
-	private string Conture;
-	private string Garagge;
+	private string Continue;
+	private string Garage;
 	private string Setting;
-	private string Mennu;
+	private string MainMenu;
 	private string GameOver;
 	private string Zarb;
 	private string Passed;
@@ -622,7 +622,7 @@ public class PauseAndStolknovenie : MonoBehaviour {
 	private string Again;
 	private string Remaining1min;
 	private string Remaining; 
-	private string Secong;
+	private string Second;
 			
 
 	void RequestInterstitial()          // запрос рекламы в конце сессии
