@@ -40,7 +40,7 @@ public class PauseAndStolknovenie : MonoBehaviour {
 	public int Level = 1;
 	
 	
-	int chpok; float traffic; //для городских машин при статновении 
+	int chpok; //для городских машин при статновении 
 	public GUIStyle stile0,km;
 	float metr; // пройденная дистанция 
 	public float TimerStolk;
@@ -254,15 +254,15 @@ public class PauseAndStolknovenie : MonoBehaviour {
 		// camera does the reverse.
 		foreach(Renderer kuzi in kuzov) {			
 			
-			if (sw == 1 && kuzi.enabled == true) { kuzi.enabled = false; } else {}
-			if (sw != 1 && kuzi.enabled == false) { kuzi.enabled = true; } else {}
+			if (sw == 1 && kuzi.enabled == true) { kuzi.enabled = false; }
+			if (sw != 1 && kuzi.enabled == false) { kuzi.enabled = true; }
 		}
 		
 		
 		foreach(Renderer salo in salon) {			
 			
-			if (sw == 1 && salo.enabled == false) { salo.enabled = true; } else {}
-			if (sw != 1 && salo.enabled == true) { salo.enabled = false; } else {}
+			if (sw == 1 && salo.enabled == false) { salo.enabled = true; }
+			if (sw != 1 && salo.enabled == true) { salo.enabled = false; }
 		}
 
 
