@@ -24,7 +24,7 @@ private InterstitialAd interstitial;
 
 
 
-//Переменные для реклпмы -----------------------------------------
+//Переменные для рекламы -----------------------------------------
 
 
 
@@ -402,9 +402,9 @@ private string Price;
 		  }
 			if (select == 2) { GUI.Button(new Rect(Screen.width * 0.33f, Screen.height * 0.86f, Screen.width * 0.34f, Screen.height * 0.14f), Selected, vibran);}
 			
-			GUIStyle Uaz = new GUIStyle(GUI.skin.label);
-			Uaz.normal.background = CarMarka2;
-			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",Uaz);
+			GUIStyle A31029 = new GUIStyle(GUI.skin.label);
+			A31029.normal.background = CarMarka2;
+			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",A31029);
 			carname = "31029  ";
 		}		
 		if (sw == 3) {
@@ -637,9 +637,9 @@ private string Price;
 				if (select == 9) { GUI.Button(new Rect(Screen.width * 0.33f, Screen.height * 0.86f, Screen.width * 0.34f, Screen.height * 0.14f), Selected, vibran);}
 			}
 			
-			GUIStyle D2114 = new GUIStyle(GUI.skin.label);
-			D2114.normal.background = CarMarka9;
-			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",D2114);
+			GUIStyle Priora = new GUIStyle(GUI.skin.label);
+			Priora.normal.background = CarMarka9;
+			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",Priora);
 			carname = "Priora";
 		}
 		if (sw == 10) {
@@ -708,9 +708,9 @@ private string Price;
 				if (select == 11) { GUI.Button(new Rect(Screen.width * 0.33f, Screen.height * 0.86f, Screen.width * 0.34f, Screen.height * 0.14f), Selected, vibran);}
 			}
 			
-			GUIStyle A3110 = new GUIStyle(GUI.skin.label);
-			A3110.normal.background = CarMarka11;
-			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",A3110);
+			GUIStyle A3102 = new GUIStyle(GUI.skin.label);
+			A3102.normal.background = CarMarka11;
+			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",A3102);
 			carname = "3102    ";
 		}
 		if (sw == 12) {
@@ -779,9 +779,9 @@ private string Price;
 				if (select == 13) { GUI.Button(new Rect(Screen.width * 0.33f, Screen.height * 0.86f, Screen.width * 0.34f, Screen.height * 0.14f), Selected, vibran);}
 			}
 			
-			GUIStyle A31106 = new GUIStyle(GUI.skin.label);
-			A31106.normal.background = CarMarka13;
-			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.083f, Screen.width * 0.13f, Screen.height * 0.15f)," ",A31106);
+			GUIStyle Passat = new GUIStyle(GUI.skin.label);
+			Passat.normal.background = CarMarka13;
+			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.083f, Screen.width * 0.13f, Screen.height * 0.15f)," ",Passat);
 			carname = " Passat B3";
 		}
 		if (sw == 14) {
@@ -852,9 +852,9 @@ private string Price;
 				if (select == 15) { GUI.Button(new Rect(Screen.width * 0.33f, Screen.height * 0.86f, Screen.width * 0.34f, Screen.height * 0.14f), Selected, vibran);}
 			}
 			
-			GUIStyle Kalin = new GUIStyle(GUI.skin.label);
-			Kalin.normal.background = CarMarka15;
-			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",Kalin);
+			GUIStyle Logan = new GUIStyle(GUI.skin.label);
+			Logan.normal.background = CarMarka15;
+			GUI.Box(new Rect(Screen.width * 0.28f, Screen.height * 0.08f, Screen.width * 0.13f, Screen.height * 0.15f)," ",Logan);
 			carname = "Logan   ";
 		}
 		if (sw == 16) {
